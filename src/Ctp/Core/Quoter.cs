@@ -1,0 +1,587 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace Ctp.Core
+{
+    public unsafe partial class Quoter : IDisposable
+    {
+        /// <summary>
+        /// Raw pointer to the native market-data api, owned by this wrapper and released through
+        /// ReleaseNative. It must not be used after Dispose.
+        /// </summary>
+        public CThostFtdcMdApi* native;
+
+        /// <summary>
+        /// Releases native resources by the same path that Dispose uses.
+        /// </summary>
+        private void Cleanup()
+        {
+            ReleaseNative();
+        }
+
+        /// <summary>
+        /// Both branches release native resources, so a finalizer-driven call and an explicit
+        /// Dispose do the same work. Any managed-only cleanup added later belongs in the disposing
+        /// branch alone, because other managed objects may already be finalized when disposing is
+        /// false.
+        /// </summary>
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                ReleaseNative();
+            }
+            else
+            {
+                ReleaseNative();
+            }
+        }
+
+        public void Dispose()
+        {
+            // The order matters. Resources are released first, and only then is finalization
+            // suppressed, so an exception thrown during release leaves the finalizer registered as
+            // a fallback.
+            Dispose(true);
+            global::System.GC.SuppressFinalize((object)this);
+            // Keeps this object reachable until Dispose has finished. Without it the collector
+            // could treat the instance as dead partway through, while native state tied to it is
+            // still being torn down.
+            global::System.GC.KeepAlive((object)this);
+        }
+
+        public delegate void OnFrontConnectedHandler();
+
+        public delegate void OnFrontDisconnectedHandler([global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int nReason);
+
+        public delegate void OnOnRspUnSubMarketDataHandler(RspSubMarketResponseData pSpecificInstrument, ResponseInformation pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast);
+
+        public delegate void OnRspErrorEventHandler(ResponseInformation pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast);
+
+        public delegate void OnRspSubForQuoteRspHandler(RspSubMarketResponseData pSpecificInstrument, ResponseInformation pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast);
+
+        public delegate void OnRspSubMarketDataHandler(RspSubMarketResponseData pSpecificInstrument, ResponseInformation pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast);
+
+        public delegate void OnRspUnSubForQuoteRspHandler(RspSubMarketResponseData pSpecificInstrument, ResponseInformation pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast);
+
+        public delegate void OnRtnDepthMarketDataHandler(RtnDepthMarketResponseData pDepthMarketData);
+
+        public delegate void OnRtnForQuoteRspHandler(OnRtnForQuoteResponseData pForQuoteRsp);
+
+        public delegate void UserLoginResponseEventHandler(UserLoginResponseData pRspUserLogin, ResponseInformation pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast);
+
+        public delegate void UserLogoutResponseEventHandler(UserLogoutResponseData pRspUserLogin, ResponseInformation pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast);
+
+        private OnFrontConnectedHandler frontConnectedHandler;
+
+        public event OnFrontConnectedHandler OnFrontConnected
+        {
+            // Synchronized locks on the instance, so concurrent add and remove calls cannot lose a
+            // subscription when Delegate.Combine or Delegate.Remove read and write the field at
+            // the same time. Invocation paths read the field without this lock.
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                // Delegate.Combine returns a new delegate and leaves the old one unchanged, which
+                // is what makes the lock-free snapshot reads in the raise methods consistent.
+                // Combining with null yields the added value, so the first subscription needs no
+                // special case.
+                this.frontConnectedHandler = (OnFrontConnectedHandler)global::System.Delegate.Combine((global::System.Delegate)this.frontConnectedHandler, (global::System.Delegate)value);
+                // Prevents the instance from being collected while the accessor runs. This matters
+                // when the only live reference sits with native code holding callbacks into this
+                // object.
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                // Delegate.Remove drops the last matching occurrence of value. When the list
+                // empties it returns null, and the raise methods treat that as no subscribers.
+                // Removing a handler that was never added leaves the list unchanged.
+                this.frontConnectedHandler = (OnFrontConnectedHandler)global::System.Delegate.Remove((global::System.Delegate)this.frontConnectedHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_OnFrontConnected()
+        {
+            // The field is copied into a local before the null test, so a concurrent remove that
+            // clears the field cannot cause a null invocation between the test and the call.
+            // Handlers removed after the copy may still run once.
+            OnFrontConnectedHandler eventHandler = this.frontConnectedHandler;
+            if (eventHandler != null)
+            {
+                eventHandler();
+            }
+        }
+
+        private OnFrontDisconnectedHandler frontDisconnectedHandler;
+
+        public event OnFrontDisconnectedHandler OnFrontDisconnected
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.frontDisconnectedHandler = (OnFrontDisconnectedHandler)global::System.Delegate.Combine((global::System.Delegate)this.frontDisconnectedHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.frontDisconnectedHandler = (OnFrontDisconnectedHandler)global::System.Delegate.Remove((global::System.Delegate)this.frontDisconnectedHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        /// <summary>
+        /// The parameter name value0 differs from the delegate's nReason, but the value passed is
+        /// the same.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_OnFrontDisconnected([global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value0)
+        {
+            OnFrontDisconnectedHandler eventHandler = this.frontDisconnectedHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value0);
+            }
+        }
+
+        private UserLoginResponseEventHandler userLoginResponseHandler;
+
+        public event UserLoginResponseEventHandler UserLoginResponse
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.userLoginResponseHandler = (UserLoginResponseEventHandler)global::System.Delegate.Combine((global::System.Delegate)this.userLoginResponseHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.userLoginResponseHandler = (UserLoginResponseEventHandler)global::System.Delegate.Remove((global::System.Delegate)this.userLoginResponseHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_UserLoginResponse(UserLoginResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        {
+            UserLoginResponseEventHandler eventHandler = this.userLoginResponseHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1, value2, value3);
+            }
+        }
+
+        private UserLogoutResponseEventHandler userLogoutResponseHandler;
+
+        public event UserLogoutResponseEventHandler UserLogoutResponse
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.userLogoutResponseHandler = (UserLogoutResponseEventHandler)global::System.Delegate.Combine((global::System.Delegate)this.userLogoutResponseHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.userLogoutResponseHandler = (UserLogoutResponseEventHandler)global::System.Delegate.Remove((global::System.Delegate)this.userLogoutResponseHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_UserLogoutResponse(UserLogoutResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        {
+            UserLogoutResponseEventHandler eventHandler = this.userLogoutResponseHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1, value2, value3);
+            }
+        }
+
+        private OnRspErrorEventHandler rspErrorHandler;
+
+        public event OnRspErrorEventHandler OnRspError
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.rspErrorHandler = (OnRspErrorEventHandler)global::System.Delegate.Combine((global::System.Delegate)this.rspErrorHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.rspErrorHandler = (OnRspErrorEventHandler)global::System.Delegate.Remove((global::System.Delegate)this.rspErrorHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_OnRspError(ResponseInformation value0, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value2)
+        {
+            OnRspErrorEventHandler eventHandler = this.rspErrorHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1, value2);
+            }
+        }
+
+        private OnRspSubMarketDataHandler rspSubMarketDataHandler;
+
+        public event OnRspSubMarketDataHandler OnRspSubMarketData
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.rspSubMarketDataHandler = (OnRspSubMarketDataHandler)global::System.Delegate.Combine((global::System.Delegate)this.rspSubMarketDataHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.rspSubMarketDataHandler = (OnRspSubMarketDataHandler)global::System.Delegate.Remove((global::System.Delegate)this.rspSubMarketDataHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_OnRspSubMarketData(RspSubMarketResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        {
+            OnRspSubMarketDataHandler eventHandler = this.rspSubMarketDataHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1, value2, value3);
+            }
+        }
+
+        private OnOnRspUnSubMarketDataHandler rspUnSubMarketDataHandler;
+
+        /// <summary>
+        /// Event type carries a doubled On in its name, while the event name does not.
+        /// </summary>
+        public event OnOnRspUnSubMarketDataHandler OnRspUnSubMarketData
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.rspUnSubMarketDataHandler = (OnOnRspUnSubMarketDataHandler)global::System.Delegate.Combine((global::System.Delegate)this.rspUnSubMarketDataHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.rspUnSubMarketDataHandler = (OnOnRspUnSubMarketDataHandler)global::System.Delegate.Remove((global::System.Delegate)this.rspUnSubMarketDataHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        /// <summary>
+        /// Unsubscribe replies reuse RspSubMarketResponseData, the same type used for subscribe
+        /// replies.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_OnRspUnSubMarketData(RspSubMarketResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        {
+            OnOnRspUnSubMarketDataHandler eventHandler = this.rspUnSubMarketDataHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1, value2, value3);
+            }
+        }
+
+        private OnRspSubForQuoteRspHandler rspSubForQuoteRspHandler;
+
+        public event OnRspSubForQuoteRspHandler OnRspSubForQuoteRsp
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.rspSubForQuoteRspHandler = (OnRspSubForQuoteRspHandler)global::System.Delegate.Combine((global::System.Delegate)this.rspSubForQuoteRspHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.rspSubForQuoteRspHandler = (OnRspSubForQuoteRspHandler)global::System.Delegate.Remove((global::System.Delegate)this.rspSubForQuoteRspHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_OnRspSubForQuoteRsp(RspSubMarketResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        {
+            OnRspSubForQuoteRspHandler eventHandler = this.rspSubForQuoteRspHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1, value2, value3);
+            }
+        }
+
+        private OnRspUnSubForQuoteRspHandler rspUnSubForQuoteRspHandler;
+
+        public event OnRspUnSubForQuoteRspHandler OnRspUnSubForQuoteRsp
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.rspUnSubForQuoteRspHandler = (OnRspUnSubForQuoteRspHandler)global::System.Delegate.Combine((global::System.Delegate)this.rspUnSubForQuoteRspHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.rspUnSubForQuoteRspHandler = (OnRspUnSubForQuoteRspHandler)global::System.Delegate.Remove((global::System.Delegate)this.rspUnSubForQuoteRspHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_OnRspUnSubForQuoteRsp(RspSubMarketResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        {
+            OnRspUnSubForQuoteRspHandler eventHandler = this.rspUnSubForQuoteRspHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1, value2, value3);
+            }
+        }
+
+        private OnRtnDepthMarketDataHandler rtnDepthMarketDataHandler;
+
+        public event OnRtnDepthMarketDataHandler OnRtnDepthMarketData
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.rtnDepthMarketDataHandler = (OnRtnDepthMarketDataHandler)global::System.Delegate.Combine((global::System.Delegate)this.rtnDepthMarketDataHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.rtnDepthMarketDataHandler = (OnRtnDepthMarketDataHandler)global::System.Delegate.Remove((global::System.Delegate)this.rtnDepthMarketDataHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        /// <summary>
+        /// Only raises the event. Conversion from the native record happens in
+        /// RiseOnRtnDepthMarketData.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_OnRtnDepthMarketData(RtnDepthMarketResponseData value0)
+        {
+            OnRtnDepthMarketDataHandler eventHandler = this.rtnDepthMarketDataHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value0);
+            }
+        }
+
+        private OnRtnForQuoteRspHandler rtnForQuoteRspHandler;
+
+        public event OnRtnForQuoteRspHandler OnRtnForQuoteRsp
+        {
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                this.rtnForQuoteRspHandler = (OnRtnForQuoteRspHandler)global::System.Delegate.Combine((global::System.Delegate)this.rtnForQuoteRspHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.rtnForQuoteRspHandler = (OnRtnForQuoteRspHandler)global::System.Delegate.Remove((global::System.Delegate)this.rtnForQuoteRspHandler, (global::System.Delegate)value);
+                global::System.GC.KeepAlive((object)this);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName]
+        protected void raise_OnRtnForQuoteRsp(OnRtnForQuoteResponseData value0)
+        {
+            OnRtnForQuoteRspHandler eventHandler = this.rtnForQuoteRspHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value0);
+            }
+        }
+
+        /// <summary>
+        /// Always returns an empty string here and never queries the native api.
+        /// </summary>
+        public string GetTradingDay()
+        {
+            return "";
+        }
+
+        public void RiseOnFrontConnected()
+        {
+            // Reads the same backing field as raise_OnFrontConnected, so a handler attached
+            // through the event is reached from either entry point. This public method lets the
+            // native callback bridge raise the event from outside the class.
+            OnFrontConnectedHandler eventHandler = this.frontConnectedHandler;
+            if (eventHandler != null)
+            {
+                eventHandler();
+            }
+        }
+
+        /// <summary>
+        /// nReason is the native disconnect reason code and is forwarded untouched to handlers.
+        /// </summary>
+        public void RiseOnFrontDisconnected([global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.I4)] int nReason)
+        {
+            OnFrontDisconnectedHandler eventHandler = this.frontDisconnectedHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(nReason);
+            }
+        }
+
+        /// <summary>
+        /// Native records are converted before the handler snapshot is read, so FromNative runs on
+        /// every callback even when nobody is subscribed. The native pointers are only read during
+        /// this call; handlers receive managed objects and may keep them after the native callback
+        /// returns.
+        /// </summary>
+        public void RiseOnRspUserLogin(CThostFtdcRspUserLoginField* pRspUserLogin, CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
+        {
+            // pRspUserLogin and pRspInfo are passed to FromNative as given. Any handling of null
+            // pointers, which the native layer may send when there is no payload or error info,
+            // depends on those converters.
+            UserLoginResponseData value = UserLoginResponseData.FromNative(pRspUserLogin);
+            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            UserLoginResponseEventHandler eventHandler = this.userLoginResponseHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value, value2, nRequestID, bIsLast);
+            }
+        }
+
+        public void RiseOnRspUserLogout(CThostFtdcUserLogoutField* pUserLogout, CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
+        {
+            UserLogoutResponseData value = UserLogoutResponseData.FromNative(pUserLogout);
+            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            UserLogoutResponseEventHandler eventHandler = this.userLogoutResponseHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value, value2, nRequestID, bIsLast);
+            }
+        }
+
+        /// <summary>
+        /// Error callbacks carry only response information and no payload record. nRequestID ties
+        /// the error back to the request that caused it.
+        /// </summary>
+        public void RiseOnRspError(CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
+        {
+            ResponseInformation value = ResponseInformation.FromNative(pRspInfo);
+            OnRspErrorEventHandler eventHandler = this.rspErrorHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value, nRequestID, bIsLast);
+            }
+        }
+
+        public void RiseOnRspSubMarketData(CThostFtdcSpecificInstrumentField* pSpecificInstrument, CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
+        {
+            // Subscribe and unsubscribe acknowledgements for both market data and quote requests
+            // share RspSubMarketResponseData, because each arrives as a specific-instrument
+            // record.
+            RspSubMarketResponseData value = RspSubMarketResponseData.FromNative(pSpecificInstrument);
+            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            OnRspSubMarketDataHandler eventHandler = this.rspSubMarketDataHandler;
+            if (eventHandler != null)
+            {
+                // bIsLast is passed through unchanged. A reply can span several callbacks with the
+                // same nRequestID, and only the final one has bIsLast set, so handlers that
+                // collect parts should wait for it.
+                eventHandler(value, value2, nRequestID, bIsLast);
+            }
+        }
+
+        public void RiseOnRspUnSubMarketData(CThostFtdcSpecificInstrumentField* pSpecificInstrument, CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
+        {
+            RspSubMarketResponseData value = RspSubMarketResponseData.FromNative(pSpecificInstrument);
+            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            OnOnRspUnSubMarketDataHandler eventHandler = this.rspUnSubMarketDataHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value, value2, nRequestID, bIsLast);
+            }
+        }
+
+        public void RiseOnRspSubForQuoteRsp(CThostFtdcSpecificInstrumentField* pSpecificInstrument, CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
+        {
+            RspSubMarketResponseData value = RspSubMarketResponseData.FromNative(pSpecificInstrument);
+            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            OnRspSubForQuoteRspHandler eventHandler = this.rspSubForQuoteRspHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value, value2, nRequestID, bIsLast);
+            }
+        }
+
+        public void RiseOnRspUnSubForQuoteRsp(CThostFtdcSpecificInstrumentField* pSpecificInstrument, CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
+        {
+            RspSubMarketResponseData value = RspSubMarketResponseData.FromNative(pSpecificInstrument);
+            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            OnRspUnSubForQuoteRspHandler eventHandler = this.rspUnSubForQuoteRspHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value, value2, nRequestID, bIsLast);
+            }
+        }
+
+        public void RiseOnRtnDepthMarketData(CThostFtdcDepthMarketDataField* pDepthMarketData)
+        {
+            // Depth quotes are the highest-volume callback. Each one allocates a new managed
+            // record before any subscriber check, so the cost applies even with no listener
+            // attached.
+            RtnDepthMarketResponseData value = RtnDepthMarketResponseData.FromNative(pDepthMarketData);
+            OnRtnDepthMarketDataHandler eventHandler = this.rtnDepthMarketDataHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value);
+            }
+        }
+
+        /// <summary>
+        /// Quote-request notifications carry only the record, with no request id or response
+        /// information, because they are pushed by the front rather than sent in reply to a
+        /// request.
+        /// </summary>
+        public void RiseOnRtnForQuoteRsp(CThostFtdcForQuoteRspField* pForQuoteRsp)
+        {
+            OnRtnForQuoteResponseData value = OnRtnForQuoteResponseData.FromNative(pForQuoteRsp);
+            OnRtnForQuoteRspHandler eventHandler = this.rtnForQuoteRspHandler;
+            if (eventHandler != null)
+            {
+                eventHandler(value);
+            }
+        }
+
+        /// <summary>
+        /// Native callback sink whose callbacks arrive at the Rise methods above. It must outlive
+        /// any native api that still holds it.
+        /// </summary>
+        private CThostFtdcMdSpi* quoter_spi;
+    }
+}

@@ -21,6 +21,25 @@ namespace Ctp.Core
         }
 
         /// <summary>
+        /// Unregisters the callback sink and releases the native api, then frees the sink. Both
+        /// pointers are cleared, so a second call does nothing.
+        /// </summary>
+        private void ReleaseNative()
+        {
+            if (native != null)
+            {
+                native->RegisterSpi(null);
+                native->Release();
+                native = null;
+            }
+            if (quoter_spi != null)
+            {
+                NativeMemory.Free(quoter_spi);
+                quoter_spi = null;
+            }
+        }
+
+        /// <summary>
         /// Both branches release native resources, so a finalizer-driven call and an explicit
         /// Dispose do the same work. Any managed-only cleanup added later belongs in the disposing
         /// branch alone, because other managed objects may already be finalized when disposing is

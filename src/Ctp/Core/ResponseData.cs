@@ -1003,6 +1003,18 @@ public class RspSubMarketResponseData
 	/// The instrument this subscription reply refers to.
 	/// </summary>
 	public string InstrumentID;
+
+	unsafe public static RspSubMarketResponseData FromNative(CThostFtdcSpecificInstrumentField* native)
+	{
+		if (native == null)
+		{
+			return null;
+		}
+
+		var result = new RspSubMarketResponseData();
+		result.InstrumentID = Module1.bcs(native->InstrumentID);
+		return result;
+	}
 }
 
 /// <summary>
@@ -1034,6 +1046,23 @@ public class OnRtnForQuoteResponseData
 	/// 交易所代码
 	/// </summary>
 	public string ExchangeID;
+
+	unsafe public static OnRtnForQuoteResponseData FromNative(CThostFtdcForQuoteRspField* native)
+	{
+		if (native == null)
+		{
+			return null;
+		}
+
+		var result = new OnRtnForQuoteResponseData();
+		result.TradingDay = Module1.bcs(native->TradingDay);
+		result.InstrumentID = Module1.bcs(native->InstrumentID);
+		result.ForQuoteSysID = Module1.bcs(native->ForQuoteSysID);
+		result.ForQuoteTime = Module1.bcs(native->ForQuoteTime);
+		result.ActionDay = Module1.bcs(native->ActionDay);
+		result.ExchangeID = Module1.bcs(native->ExchangeID);
+		return result;
+	}
 }
 
 /// <summary>

@@ -11,6 +11,15 @@ namespace Ctp.Core
         public LoginMode LoginMode;
     }
 
+    /// <summary>
+    /// The native api's two login modes.
+    /// </summary>
+    public enum LoginMode
+    {
+        Trade,
+        Transfer
+    }
+
     public class AuthenticateRequestData
     {
         public string BrokerID;
@@ -71,6 +80,30 @@ namespace Ctp.Core
         public string CZCETime;
         public string FFEXTime;
         public string INETime;
+
+        public static unsafe UserLoginResponseData FromNative(CThostFtdcRspUserLoginField* native)
+        {
+            if (native == null)
+            {
+                return null;
+            }
+
+            var result = new UserLoginResponseData();
+            result.TradingDay = Module1.bcs(native->TradingDay);
+            result.LoginTime = Module1.bcs(native->LoginTime);
+            result.BrokerID = Module1.bcs(native->BrokerID);
+            result.UserID = Module1.bcs(native->UserID);
+            result.SystemName = Module1.bcs(native->SystemName);
+            result.FrontID = native->FrontID;
+            result.SessionID = native->SessionID;
+            result.MaxOrderRef = Module1.bcs(native->MaxOrderRef);
+            result.SHFETime = Module1.bcs(native->SHFETime);
+            result.DCETime = Module1.bcs(native->DCETime);
+            result.CZCETime = Module1.bcs(native->CZCETime);
+            result.FFEXTime = Module1.bcs(native->FFEXTime);
+            result.INETime = Module1.bcs(native->INETime);
+            return result;
+        }
     }
 
     public class UserLogoutRequestData
@@ -83,6 +116,19 @@ namespace Ctp.Core
     {
         public string BrokerID;
         public string UserID;
+
+        public static unsafe UserLogoutResponseData FromNative(CThostFtdcUserLogoutField* native)
+        {
+            if (native == null)
+            {
+                return null;
+            }
+
+            var result = new UserLogoutResponseData();
+            result.BrokerID = Module1.bcs(native->BrokerID);
+            result.UserID = Module1.bcs(native->UserID);
+            return result;
+        }
     }
 
     public class QryOrderRequestData
@@ -505,6 +551,19 @@ namespace Ctp.Core
         {
             this.ErrorID = 0;
             this.ErrorMsg = "";
+        }
+
+        public static unsafe ResponseInformation FromNative(CThostFtdcRspInfoField* native)
+        {
+            if (native == null)
+            {
+                return null;
+            }
+
+            var result = new ResponseInformation();
+            result.ErrorID = native->ErrorID;
+            result.ErrorMsg = Module1.bcs(native->ErrorMsg);
+            return result;
         }
     }
 

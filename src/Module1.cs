@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Native string helpers shared by Ctp.Core and msclr.interop, which is why the class sits in the
+/// global namespace.
+/// </summary>
+internal static unsafe class Module1
+{
+    /// <summary>
+    /// Reads a null-terminated narrow string with the platform's ANSI marshalling; a null pointer
+    /// gives null.
+    /// </summary>
+    public static string bcs(sbyte* native)
+    {
+        return Marshal.PtrToStringAnsi((IntPtr)native);
+    }
+
+    /// <summary>
+    /// Frees a narrow buffer allocated by Marshal.StringToHGlobalAnsi, as msclr.interop.ad holds.
+    /// </summary>
+    public static void bqu(sbyte* native)
+    {
+        Marshal.FreeHGlobal((IntPtr)native);
+    }
+}

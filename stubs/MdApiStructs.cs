@@ -93,3 +93,41 @@ public unsafe struct CThostFtdcDepthMarketDataField
     public double AveragePrice;
     public fixed sbyte ActionDay[9];
 }
+
+public unsafe struct CThostFtdcReqUserLoginField
+{
+    public fixed sbyte TradingDay[9];
+    public fixed sbyte BrokerID[11];
+    public fixed sbyte UserID[16];
+    public fixed sbyte Password[41];
+    public fixed sbyte UserProductInfo[11];
+    public fixed sbyte InterfaceProductInfo[11];
+    public fixed sbyte ProtocolInfo[11];
+    public fixed sbyte MacAddress[21];
+    public fixed sbyte OneTimePassword[41];
+    public fixed sbyte ClientIPAddress[33];
+    public fixed sbyte LoginRemark[36];
+    public fixed sbyte ClientIPPort[6];
+}
+
+/// <summary>
+/// Writes and reads the narrow text fields of the records above.
+/// </summary>
+public static unsafe class NativeText
+{
+    /// <summary>
+    /// Writes text into a field of size bytes as a null-terminated UTF-8 string, cut to fit.
+    /// </summary>
+    public static void Write(sbyte* field, int size, string text)
+    {
+        byte[] bytes = System.Text.Encoding.UTF8.GetBytes(text ?? "");
+        int length = System.Math.Min(bytes.Length, size - 1);
+        System.Runtime.InteropServices.Marshal.Copy(bytes, 0, (System.IntPtr)field, length);
+        field[length] = 0;
+    }
+
+    public static string Read(sbyte* field)
+    {
+        return System.Runtime.InteropServices.Marshal.PtrToStringUTF8((System.IntPtr)field) ?? "";
+    }
+}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using msclr.interop;
 
 namespace Ctp.Core
 {
@@ -11,6 +12,16 @@ namespace Ctp.Core
         /// ReleaseNative. It must not be used after Dispose.
         /// </summary>
         public CThostFtdcMdApi* native;
+
+        /// <summary>
+        /// Creates the native api and registers this Quoter's callback sink with it.
+        /// </summary>
+        public Quoter()
+        {
+            native = CThostFtdcMdApi.CreateFtdcMdApi();
+            quoter_spi = QuoterSpi.Create(this);
+            native->RegisterSpi(quoter_spi);
+        }
 
         /// <summary>
         /// Releases native resources by the same path that Dispose uses.
@@ -34,7 +45,7 @@ namespace Ctp.Core
             }
             if (quoter_spi != null)
             {
-                NativeMemory.Free(quoter_spi);
+                QuoterSpi.Free(quoter_spi);
                 quoter_spi = null;
             }
         }
@@ -443,11 +454,129 @@ namespace Ctp.Core
         }
 
         /// <summary>
-        /// Always returns an empty string here and never queries the native api.
+        /// The native api's trading day, empty before a login.
         /// </summary>
         public string GetTradingDay()
         {
-            return "";
+            return Module1.bcs(native->GetTradingDay());
+        }
+
+        /// <summary>
+        /// Records the front's address; Init then connects, answered by OnFrontConnected.
+        /// </summary>
+        public void RegisterFront(string frontAddress)
+        {
+            using (var context = new marshal_context())
+            {
+                native->RegisterFront(context.marshal_as(frontAddress));
+            }
+        }
+
+        public void Init()
+        {
+            native->Init();
+        }
+
+        /// <summary>
+        /// Answered by UserLoginResponse.
+        /// </summary>
+        public int ReqUserLogin(UserLoginRequestData request, int nRequestID)
+        {
+            using (var context = new marshal_context())
+            {
+                var field = new CThostFtdcReqUserLoginField();
+                CopyText(field.TradingDay, 9, context.marshal_as(request.TradingDay));
+                CopyText(field.BrokerID, 11, context.marshal_as(request.BrokerID));
+                CopyText(field.UserID, 16, context.marshal_as(request.UserID));
+                CopyText(field.Password, 41, context.marshal_as(request.Password));
+                CopyText(field.UserProductInfo, 11, context.marshal_as(request.UserProductInfo));
+                CopyText(field.InterfaceProductInfo, 11, context.marshal_as(request.InterfaceProductInfo));
+                CopyText(field.ProtocolInfo, 11, context.marshal_as(request.ProtocolInfo));
+                CopyText(field.MacAddress, 21, context.marshal_as(request.MacAddress));
+                CopyText(field.OneTimePassword, 41, context.marshal_as(request.OneTimePassword));
+                CopyText(field.ClientIPAddress, 33, context.marshal_as(request.ClientIPAddress));
+                CopyText(field.LoginRemark, 36, context.marshal_as(request.LoginRemark));
+                CopyText(field.ClientIPPort, 6, context.marshal_as(request.ClientIPPort));
+                return native->ReqUserLogin(&field, nRequestID);
+            }
+        }
+
+        /// <summary>
+        /// Answered by UserLogoutResponse.
+        /// </summary>
+        public int ReqUserLogout(UserLogoutRequestData request, int nRequestID)
+        {
+            using (var context = new marshal_context())
+            {
+                var field = new CThostFtdcUserLogoutField();
+                CopyText(field.BrokerID, 11, context.marshal_as(request.BrokerID));
+                CopyText(field.UserID, 16, context.marshal_as(request.UserID));
+                return native->ReqUserLogout(&field, nRequestID);
+            }
+        }
+
+        /// <summary>
+        /// Answered by OnRspSubMarketData, then OnRtnDepthMarketData for each tick.
+        /// </summary>
+        public int SubscribeMarketData(string[] ppInstrumentID)
+        {
+            using (var context = new marshal_context())
+            fixed (sbyte** instruments = ToNative(context, ppInstrumentID))
+            {
+                return native->SubscribeMarketData(instruments, ppInstrumentID.Length);
+            }
+        }
+
+        public int UnSubscribeMarketData(string[] ppInstrumentID)
+        {
+            using (var context = new marshal_context())
+            fixed (sbyte** instruments = ToNative(context, ppInstrumentID))
+            {
+                return native->UnSubscribeMarketData(instruments, ppInstrumentID.Length);
+            }
+        }
+
+        /// <summary>
+        /// Answered by OnRspSubForQuoteRsp, then OnRtnForQuoteRsp for each quote request.
+        /// </summary>
+        public int SubscribeForQuoteRsp(string[] ppInstrumentID)
+        {
+            using (var context = new marshal_context())
+            fixed (sbyte** instruments = ToNative(context, ppInstrumentID))
+            {
+                return native->SubscribeForQuoteRsp(instruments, ppInstrumentID.Length);
+            }
+        }
+
+        public int UnSubscribeForQuoteRsp(string[] ppInstrumentID)
+        {
+            using (var context = new marshal_context())
+            fixed (sbyte** instruments = ToNative(context, ppInstrumentID))
+            {
+                return native->UnSubscribeForQuoteRsp(instruments, ppInstrumentID.Length);
+            }
+        }
+
+        private static sbyte*[] ToNative(marshal_context context, string[] texts)
+        {
+            var result = new sbyte*[texts.Length];
+            for (int i = 0; i < texts.Length; i++)
+            {
+                result[i] = context.marshal_as(texts[i]);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Copies a native text into a record's field of size bytes, cut to fit; a null text leaves
+        /// the field empty.
+        /// </summary>
+        private static void CopyText(sbyte* field, int size, sbyte* text)
+        {
+            for (int i = 0; text != null && i < size - 1 && text[i] != 0; i++)
+            {
+                field[i] = text[i];
+            }
         }
 
         public void RiseOnFrontConnected()

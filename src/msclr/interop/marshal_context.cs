@@ -13,6 +13,16 @@ namespace msclr.interop
         private unsafe sbyte* _ptr;
 
         /// <summary>
+        /// Copies the managed string into an unmanaged narrow buffer and hands the raw pointer out
+        /// through _to_object; a null string gives a null pointer.
+        /// </summary>
+        public unsafe ad(sbyte** _to_object, string _from_object)
+        {
+            this._ptr = (sbyte*)Marshal.StringToHGlobalAnsi(_from_object);
+            *_to_object = this._ptr;
+        }
+
+        /// <summary>
         /// Finalizer-path release; KeepAlive stops this object from being collected while the
         /// native call still uses the pointer.
         /// </summary>
@@ -100,6 +110,16 @@ namespace msclr.interop
 
         public marshal_context()
         {
+        }
+
+        /// <summary>
+        /// Marshals a managed string to a native narrow one that stays valid until Dispose.
+        /// </summary>
+        public unsafe sbyte* marshal_as(string _from_object)
+        {
+            sbyte* result;
+            _clean_up_list.AddLast(new ad(&result, _from_object));
+            return result;
         }
 
         /// <summary>

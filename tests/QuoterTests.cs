@@ -253,5 +253,33 @@ namespace Ctp.Core.Tests
             disposed.Dispose();
             return new WeakReference(disposed);
         }
+
+        [Fact]
+        public void AnUndisposedQuoterIsReleasedByItsFinalizer()
+        {
+            ConnectAndDrop();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.True(FinalizedQuoter.Released);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void ConnectAndDrop()
+        {
+            var dropped = new FinalizedQuoter();
+            dropped.RegisterFront("tcp://localhost:41213");
+            dropped.Init();
+        }
+
+        private sealed class FinalizedQuoter : Quoter
+        {
+            public static volatile bool Released;
+
+            protected override void Dispose(bool disposing)
+            {
+                base.Dispose(disposing);
+                Released = !disposing && native == null;
+            }
+        }
     }
 }

@@ -68,6 +68,11 @@ namespace Ctp.Core
             }
         }
 
+        ~Quoter()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             // The order matters. Resources are released first, and only then is finalization

@@ -6,7 +6,8 @@ namespace Ctp.Core
     /// <summary>
     /// The native callback sink of a Quoter. The native spi record comes first, so the pointer the
     /// api calls back with is also this sink's; every callback forwards to the matching Rise method
-    /// of the Quoter held through the handle.
+    /// of the Quoter held through the handle. The handle is weak, so the sink does not keep an
+    /// undisposed Quoter alive and its finalizer can release the native side.
     /// </summary>
     internal unsafe struct QuoterSpi
     {
@@ -16,7 +17,7 @@ namespace Ctp.Core
         public static CThostFtdcMdSpi* Create(Quoter owner)
         {
             var sink = (QuoterSpi*)NativeMemory.AllocZeroed((nuint)sizeof(QuoterSpi));
-            sink->quoter = GCHandle.ToIntPtr(GCHandle.Alloc(owner));
+            sink->quoter = GCHandle.ToIntPtr(GCHandle.Alloc(owner, GCHandleType.Weak));
             sink->spi.OnFrontConnected = &OnFrontConnected;
             sink->spi.OnFrontDisconnected = &OnFrontDisconnected;
             sink->spi.OnRspUserLogin = &OnRspUserLogin;

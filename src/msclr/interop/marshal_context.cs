@@ -49,6 +49,11 @@ namespace msclr.interop
             }
         }
 
+        ~ad()
+        {
+            Dispose(false);
+        }
+
         /// <summary>
         /// SuppressFinalize runs after the release, so if the release throws, the finalizer stays
         /// registered.
@@ -91,6 +96,11 @@ namespace msclr.interop
             {
                 brp();
             }
+        }
+
+        ~ae()
+        {
+            Dispose(false);
         }
 
         public void Dispose()

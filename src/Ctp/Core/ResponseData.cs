@@ -2,9 +2,8 @@ namespace Ctp.Core;
 
 /// <summary>
 /// Result of a maximum-order-volume query. The direction, offset and hedge flags are single signed
-/// bytes, and the volume is an sbyte as well, so it holds only values from -128 to 127. Unset
-/// string fields are null and unset numeric fields are 0, so a zero volume cannot be told apart
-/// from a field that was never filled.
+/// bytes, and the volume is an int. Unset string fields are null and unset numeric fields are 0,
+/// so a zero volume cannot be told apart from a field that was never filled.
 /// </summary>
 public class QueryMaxOrderVolumeResponseData
 {
@@ -41,7 +40,7 @@ public class QueryMaxOrderVolumeResponseData
     /// <summary>
     ///最大允许报单数量
     /// </summary>
-    public sbyte MaxVolume;
+    public int MaxVolume;
     
     /// <summary>
     ///交易所代码

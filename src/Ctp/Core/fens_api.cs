@@ -231,11 +231,7 @@ namespace Ctp.Core
         public sbyte VolumeCondition;
         public int MinVolume;
         public sbyte ContingentCondition;
-        /// <summary>
-        /// StopPrice is an int on the request but a double on the response and return types, so a
-        /// fractional stop price is truncated when assigned here.
-        /// </summary>
-        public int StopPrice;
+        public double StopPrice;
         public sbyte ForceCloseReason;
         public int IsAutoSuspend;
         public string BusinessUnit;

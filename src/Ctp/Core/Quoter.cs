@@ -463,7 +463,7 @@ namespace Ctp.Core
         /// </summary>
         public string GetTradingDay()
         {
-            return Module1.bcs(native->GetTradingDay());
+            return NativeString.ToManaged(native->GetTradingDay());
         }
 
         /// <summary>

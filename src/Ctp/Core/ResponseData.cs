@@ -931,10 +931,10 @@ public class NoticeResponseData
 		// The record is created only after the null check, so a null input allocates nothing.
 		var result = new NoticeResponseData();
 
-		// The native text goes through Module1.bcs, and whatever that returns becomes Content.
+		// The native text goes through NativeString.ToManaged, and whatever that returns becomes Content.
 		// BrokerID and SequenceLabel are not assigned here, so they stay null on every record
 		// built by this method.
-		result.Content = Module1.bcs(native);
+		result.Content = NativeString.ToManaged(native);
 
 		// Only Content is filled on the record returned here.
 		return result;
@@ -1011,7 +1011,7 @@ public class RspSubMarketResponseData
 		}
 
 		var result = new RspSubMarketResponseData();
-		result.InstrumentID = Module1.bcs(native->InstrumentID);
+		result.InstrumentID = NativeString.ToManaged(native->InstrumentID);
 		return result;
 	}
 }
@@ -1054,12 +1054,12 @@ public class OnRtnForQuoteResponseData
 		}
 
 		var result = new OnRtnForQuoteResponseData();
-		result.TradingDay = Module1.bcs(native->TradingDay);
-		result.InstrumentID = Module1.bcs(native->InstrumentID);
-		result.ForQuoteSysID = Module1.bcs(native->ForQuoteSysID);
-		result.ForQuoteTime = Module1.bcs(native->ForQuoteTime);
-		result.ActionDay = Module1.bcs(native->ActionDay);
-		result.ExchangeID = Module1.bcs(native->ExchangeID);
+		result.TradingDay = NativeString.ToManaged(native->TradingDay);
+		result.InstrumentID = NativeString.ToManaged(native->InstrumentID);
+		result.ForQuoteSysID = NativeString.ToManaged(native->ForQuoteSysID);
+		result.ForQuoteTime = NativeString.ToManaged(native->ForQuoteTime);
+		result.ActionDay = NativeString.ToManaged(native->ActionDay);
+		result.ExchangeID = NativeString.ToManaged(native->ExchangeID);
 		return result;
 	}
 }

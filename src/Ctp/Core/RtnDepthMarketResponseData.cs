@@ -59,10 +59,10 @@ namespace Ctp.Core
             }
 
             var result = new RtnDepthMarketResponseData();
-            result.TradingDay = Module1.bcs(native->TradingDay);
-            result.InstrumentID = Module1.bcs(native->InstrumentID);
-            result.ExchangeID = Module1.bcs(native->ExchangeID);
-            result.ExchangeInstID = Module1.bcs(native->ExchangeInstID);
+            result.TradingDay = NativeString.ToManaged(native->TradingDay);
+            result.InstrumentID = NativeString.ToManaged(native->InstrumentID);
+            result.ExchangeID = NativeString.ToManaged(native->ExchangeID);
+            result.ExchangeInstID = NativeString.ToManaged(native->ExchangeInstID);
             result.LastPrice = native->LastPrice;
             result.PreSettlementPrice = native->PreSettlementPrice;
             result.PreClosePrice = native->PreClosePrice;
@@ -79,7 +79,7 @@ namespace Ctp.Core
             result.LowerLimitPrice = native->LowerLimitPrice;
             result.PreDelta = native->PreDelta;
             result.CurrDelta = native->CurrDelta;
-            result.UpdateTime = Module1.bcs(native->UpdateTime);
+            result.UpdateTime = NativeString.ToManaged(native->UpdateTime);
             result.UpdateMillisec = native->UpdateMillisec;
             result.BidPrice1 = native->BidPrice1;
             result.BidVolume1 = native->BidVolume1;
@@ -102,7 +102,7 @@ namespace Ctp.Core
             result.AskPrice5 = native->AskPrice5;
             result.AskVolume5 = native->AskVolume5;
             result.AveragePrice = native->AveragePrice;
-            result.ActionDay = Module1.bcs(native->ActionDay);
+            result.ActionDay = NativeString.ToManaged(native->ActionDay);
             return result;
         }
     }

@@ -89,19 +89,19 @@ namespace Ctp.Core
             }
 
             var result = new UserLoginResponseData();
-            result.TradingDay = Module1.bcs(native->TradingDay);
-            result.LoginTime = Module1.bcs(native->LoginTime);
-            result.BrokerID = Module1.bcs(native->BrokerID);
-            result.UserID = Module1.bcs(native->UserID);
-            result.SystemName = Module1.bcs(native->SystemName);
+            result.TradingDay = NativeString.ToManaged(native->TradingDay);
+            result.LoginTime = NativeString.ToManaged(native->LoginTime);
+            result.BrokerID = NativeString.ToManaged(native->BrokerID);
+            result.UserID = NativeString.ToManaged(native->UserID);
+            result.SystemName = NativeString.ToManaged(native->SystemName);
             result.FrontID = native->FrontID;
             result.SessionID = native->SessionID;
-            result.MaxOrderRef = Module1.bcs(native->MaxOrderRef);
-            result.SHFETime = Module1.bcs(native->SHFETime);
-            result.DCETime = Module1.bcs(native->DCETime);
-            result.CZCETime = Module1.bcs(native->CZCETime);
-            result.FFEXTime = Module1.bcs(native->FFEXTime);
-            result.INETime = Module1.bcs(native->INETime);
+            result.MaxOrderRef = NativeString.ToManaged(native->MaxOrderRef);
+            result.SHFETime = NativeString.ToManaged(native->SHFETime);
+            result.DCETime = NativeString.ToManaged(native->DCETime);
+            result.CZCETime = NativeString.ToManaged(native->CZCETime);
+            result.FFEXTime = NativeString.ToManaged(native->FFEXTime);
+            result.INETime = NativeString.ToManaged(native->INETime);
             return result;
         }
     }
@@ -125,8 +125,8 @@ namespace Ctp.Core
             }
 
             var result = new UserLogoutResponseData();
-            result.BrokerID = Module1.bcs(native->BrokerID);
-            result.UserID = Module1.bcs(native->UserID);
+            result.BrokerID = NativeString.ToManaged(native->BrokerID);
+            result.UserID = NativeString.ToManaged(native->UserID);
             return result;
         }
     }
@@ -558,7 +558,7 @@ namespace Ctp.Core
 
             var result = new ResponseInformation();
             result.ErrorID = native->ErrorID;
-            result.ErrorMsg = Module1.bcs(native->ErrorMsg);
+            result.ErrorMsg = NativeString.ToManaged(native->ErrorMsg);
             return result;
         }
     }

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace msclr.interop
 {
     /// <summary>
-    /// Releases a native narrow-character buffer through Module1.bqu; both dispose paths call the
+    /// Releases a native narrow-character buffer through NativeString.Free; both dispose paths call the
     /// same release.
     /// </summary>
     internal class ad : context_node_base, IDisposable
@@ -28,19 +28,19 @@ namespace msclr.interop
         /// </summary>
         private unsafe void ReleaseOnFinalize()
         {
-            Module1.bqu(_ptr);
+            NativeString.Free(_ptr);
             GC.KeepAlive(this);
         }
 
         /// <summary>
-        /// Both branches free _ptr, so a second Dispose would pass the same pointer to Module1.bqu
+        /// Both branches free _ptr, so a second Dispose would pass the same pointer to NativeString.Free
         /// again.
         /// </summary>
         protected virtual unsafe void Dispose(bool disposing)
         {
             if (disposing)
             {
-                Module1.bqu(_ptr);
+                NativeString.Free(_ptr);
                 GC.KeepAlive(this);
             }
             else

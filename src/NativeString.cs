@@ -5,13 +5,13 @@ using System.Runtime.InteropServices;
 /// Native string helpers shared by Ctp.Core and msclr.interop, which is why the class sits in the
 /// global namespace.
 /// </summary>
-internal static unsafe class Module1
+internal static unsafe class NativeString
 {
     /// <summary>
     /// Reads a null-terminated narrow string with the platform's ANSI marshalling; a null pointer
     /// gives null.
     /// </summary>
-    public static string bcs(sbyte* native)
+    public static string ToManaged(sbyte* native)
     {
         return Marshal.PtrToStringAnsi((IntPtr)native);
     }
@@ -19,7 +19,7 @@ internal static unsafe class Module1
     /// <summary>
     /// Frees a narrow buffer allocated by Marshal.StringToHGlobalAnsi, as msclr.interop.ad holds.
     /// </summary>
-    public static void bqu(sbyte* native)
+    public static void Free(sbyte* native)
     {
         Marshal.FreeHGlobal((IntPtr)native);
     }

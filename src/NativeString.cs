@@ -17,7 +17,8 @@ internal static unsafe class NativeString
     }
 
     /// <summary>
-    /// Frees a narrow buffer allocated by Marshal.StringToHGlobalAnsi, as msclr.interop.ad holds.
+    /// Frees a narrow buffer allocated by Marshal.StringToHGlobalAnsi, as
+    /// msclr.interop.narrow_string_node holds.
     /// </summary>
     public static void Free(sbyte* native)
     {

@@ -5,10 +5,10 @@ using System.Runtime.InteropServices;
 namespace msclr.interop
 {
     /// <summary>
-    /// Releases a native narrow-character buffer through NativeString.Free; both dispose paths call the
-    /// same release.
+    /// Releases a native narrow-character buffer through NativeString.Free; both dispose paths call
+    /// the same release.
     /// </summary>
-    internal class ad : context_node_base, IDisposable
+    internal class narrow_string_node : context_node_base, IDisposable
     {
         private unsafe sbyte* _ptr;
 
@@ -16,7 +16,7 @@ namespace msclr.interop
         /// Copies the managed string into an unmanaged narrow buffer and hands the raw pointer out
         /// through _to_object; a null string gives a null pointer.
         /// </summary>
-        public unsafe ad(sbyte** _to_object, string _from_object)
+        public unsafe narrow_string_node(sbyte** _to_object, string _from_object)
         {
             this._ptr = (sbyte*)Marshal.StringToHGlobalAnsi(_from_object);
             *_to_object = this._ptr;
@@ -33,8 +33,8 @@ namespace msclr.interop
         }
 
         /// <summary>
-        /// Both branches free _ptr, so a second Dispose would pass the same pointer to NativeString.Free
-        /// again.
+        /// Both branches free _ptr, so a second Dispose would pass the same pointer to
+        /// NativeString.Free again.
         /// </summary>
         protected virtual unsafe void Dispose(bool disposing)
         {
@@ -49,7 +49,7 @@ namespace msclr.interop
             }
         }
 
-        ~ad()
+        ~narrow_string_node()
         {
             Dispose(false);
         }
@@ -66,39 +66,37 @@ namespace msclr.interop
         }
     }
 
-    internal partial class ae : context_node_base, IDisposable
+    internal partial class wide_string_node : context_node_base, IDisposable
     {
         private IntPtr _ip;
         /// <summary>
         /// Copies the managed string into unmanaged UTF-16 memory and hands the raw pointer out
         /// through _to_object; that pointer is valid only until this object is disposed.
         /// </summary>
-        public unsafe ae(char** _to_object, string _from_object)
+        public unsafe wide_string_node(char** _to_object, string _from_object)
         {
-            // Named argument s: must match the parameter name of Marshal.StringToHGlobalUni; a
-            // null string gives IntPtr.Zero.
-            IntPtr t0 = Marshal.StringToHGlobalUni(s:   _from_object);
-            this._ip = t0;
+            // A null string gives IntPtr.Zero.
+            this._ip = Marshal.StringToHGlobalUni(_from_object);
             *_to_object = (char*)this._ip;
         }
 
         /// <summary>
-        /// Both branches call brp, so the unmanaged copy is released whether or not disposal is
-        /// explicit.
+        /// Both branches call FreeCopy, so the unmanaged copy is released whether or not disposal
+        /// is explicit.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
-                brp();
+                FreeCopy();
             }
             else
             {
-                brp();
+                FreeCopy();
             }
         }
 
-        ~ae()
+        ~wide_string_node()
         {
             Dispose(false);
         }
@@ -128,7 +126,7 @@ namespace msclr.interop
         public unsafe sbyte* marshal_as(string _from_object)
         {
             sbyte* result;
-            _clean_up_list.AddLast(new ad(&result, _from_object));
+            _clean_up_list.AddLast(new narrow_string_node(&result, _from_object));
             return result;
         }
 

@@ -3,12 +3,12 @@ using System.Runtime.InteropServices;
 
 namespace msclr.interop
 {
-    internal partial class ae
+    internal partial class wide_string_node
     {
         /// <summary>
         /// Frees the UTF-16 copy at _ip and clears the field, so a later call frees nothing.
         /// </summary>
-        private void brp()
+        private void FreeCopy()
         {
             Marshal.FreeHGlobal(_ip);
             _ip = IntPtr.Zero;

@@ -79,11 +79,11 @@ namespace Ctp.Core
             // suppressed, so an exception thrown during release leaves the finalizer registered as
             // a fallback.
             Dispose(true);
-            global::System.GC.SuppressFinalize((object)this);
+            GC.SuppressFinalize(this);
             // Keeps this object reachable until Dispose has finished. Without it the collector
             // could treat the instance as dead partway through, while native state tied to it is
             // still being torn down.
-            global::System.GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
 
         public delegate void OnFrontConnectedHandler();
@@ -122,11 +122,11 @@ namespace Ctp.Core
                 // is what makes the lock-free snapshot reads in the raise methods consistent.
                 // Combining with null yields the added value, so the first subscription needs no
                 // special case.
-                this.frontConnectedHandler = (OnFrontConnectedHandler)global::System.Delegate.Combine((global::System.Delegate)this.frontConnectedHandler, (global::System.Delegate)value);
+                this.frontConnectedHandler = (OnFrontConnectedHandler)Delegate.Combine(this.frontConnectedHandler, value);
                 // Prevents the instance from being collected while the accessor runs. This matters
                 // when the only live reference sits with native code holding callbacks into this
                 // object.
-                global::System.GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -135,8 +135,8 @@ namespace Ctp.Core
                 // Delegate.Remove drops the last matching occurrence of value. When the list
                 // empties it returns null, and the raise methods treat that as no subscribers.
                 // Removing a handler that was never added leaves the list unchanged.
-                this.frontConnectedHandler = (OnFrontConnectedHandler)global::System.Delegate.Remove((global::System.Delegate)this.frontConnectedHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.frontConnectedHandler = (OnFrontConnectedHandler)Delegate.Remove(this.frontConnectedHandler, value);
+                GC.KeepAlive(this);
             }
         }
 
@@ -160,15 +160,15 @@ namespace Ctp.Core
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.frontDisconnectedHandler = (OnFrontDisconnectedHandler)global::System.Delegate.Combine((global::System.Delegate)this.frontDisconnectedHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.frontDisconnectedHandler = (OnFrontDisconnectedHandler)Delegate.Combine(this.frontDisconnectedHandler, value);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.frontDisconnectedHandler = (OnFrontDisconnectedHandler)global::System.Delegate.Remove((global::System.Delegate)this.frontDisconnectedHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.frontDisconnectedHandler = (OnFrontDisconnectedHandler)Delegate.Remove(this.frontDisconnectedHandler, value);
+                GC.KeepAlive(this);
             }
         }
 
@@ -193,15 +193,15 @@ namespace Ctp.Core
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.userLoginResponseHandler = (UserLoginResponseEventHandler)global::System.Delegate.Combine((global::System.Delegate)this.userLoginResponseHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.userLoginResponseHandler = (UserLoginResponseEventHandler)Delegate.Combine(this.userLoginResponseHandler, value);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.userLoginResponseHandler = (UserLoginResponseEventHandler)global::System.Delegate.Remove((global::System.Delegate)this.userLoginResponseHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.userLoginResponseHandler = (UserLoginResponseEventHandler)Delegate.Remove(this.userLoginResponseHandler, value);
+                GC.KeepAlive(this);
             }
         }
 
@@ -222,15 +222,15 @@ namespace Ctp.Core
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.userLogoutResponseHandler = (UserLogoutResponseEventHandler)global::System.Delegate.Combine((global::System.Delegate)this.userLogoutResponseHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.userLogoutResponseHandler = (UserLogoutResponseEventHandler)Delegate.Combine(this.userLogoutResponseHandler, value);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.userLogoutResponseHandler = (UserLogoutResponseEventHandler)global::System.Delegate.Remove((global::System.Delegate)this.userLogoutResponseHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.userLogoutResponseHandler = (UserLogoutResponseEventHandler)Delegate.Remove(this.userLogoutResponseHandler, value);
+                GC.KeepAlive(this);
             }
         }
 
@@ -251,15 +251,15 @@ namespace Ctp.Core
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.rspErrorHandler = (OnRspErrorEventHandler)global::System.Delegate.Combine((global::System.Delegate)this.rspErrorHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rspErrorHandler = (OnRspErrorEventHandler)Delegate.Combine(this.rspErrorHandler, value);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.rspErrorHandler = (OnRspErrorEventHandler)global::System.Delegate.Remove((global::System.Delegate)this.rspErrorHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rspErrorHandler = (OnRspErrorEventHandler)Delegate.Remove(this.rspErrorHandler, value);
+                GC.KeepAlive(this);
             }
         }
 
@@ -280,15 +280,15 @@ namespace Ctp.Core
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.rspSubMarketDataHandler = (OnRspSubMarketDataHandler)global::System.Delegate.Combine((global::System.Delegate)this.rspSubMarketDataHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rspSubMarketDataHandler = (OnRspSubMarketDataHandler)Delegate.Combine(this.rspSubMarketDataHandler, value);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.rspSubMarketDataHandler = (OnRspSubMarketDataHandler)global::System.Delegate.Remove((global::System.Delegate)this.rspSubMarketDataHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rspSubMarketDataHandler = (OnRspSubMarketDataHandler)Delegate.Remove(this.rspSubMarketDataHandler, value);
+                GC.KeepAlive(this);
             }
         }
 
@@ -312,15 +312,15 @@ namespace Ctp.Core
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.rspUnSubMarketDataHandler = (OnOnRspUnSubMarketDataHandler)global::System.Delegate.Combine((global::System.Delegate)this.rspUnSubMarketDataHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rspUnSubMarketDataHandler = (OnOnRspUnSubMarketDataHandler)Delegate.Combine(this.rspUnSubMarketDataHandler, value);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.rspUnSubMarketDataHandler = (OnOnRspUnSubMarketDataHandler)global::System.Delegate.Remove((global::System.Delegate)this.rspUnSubMarketDataHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rspUnSubMarketDataHandler = (OnOnRspUnSubMarketDataHandler)Delegate.Remove(this.rspUnSubMarketDataHandler, value);
+                GC.KeepAlive(this);
             }
         }
 
@@ -345,15 +345,15 @@ namespace Ctp.Core
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.rspSubForQuoteRspHandler = (OnRspSubForQuoteRspHandler)global::System.Delegate.Combine((global::System.Delegate)this.rspSubForQuoteRspHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rspSubForQuoteRspHandler = (OnRspSubForQuoteRspHandler)Delegate.Combine(this.rspSubForQuoteRspHandler, value);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.rspSubForQuoteRspHandler = (OnRspSubForQuoteRspHandler)global::System.Delegate.Remove((global::System.Delegate)this.rspSubForQuoteRspHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rspSubForQuoteRspHandler = (OnRspSubForQuoteRspHandler)Delegate.Remove(this.rspSubForQuoteRspHandler, value);
+                GC.KeepAlive(this);
             }
         }
 
@@ -374,15 +374,15 @@ namespace Ctp.Core
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.rspUnSubForQuoteRspHandler = (OnRspUnSubForQuoteRspHandler)global::System.Delegate.Combine((global::System.Delegate)this.rspUnSubForQuoteRspHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rspUnSubForQuoteRspHandler = (OnRspUnSubForQuoteRspHandler)Delegate.Combine(this.rspUnSubForQuoteRspHandler, value);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.rspUnSubForQuoteRspHandler = (OnRspUnSubForQuoteRspHandler)global::System.Delegate.Remove((global::System.Delegate)this.rspUnSubForQuoteRspHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rspUnSubForQuoteRspHandler = (OnRspUnSubForQuoteRspHandler)Delegate.Remove(this.rspUnSubForQuoteRspHandler, value);
+                GC.KeepAlive(this);
             }
         }
 
@@ -403,15 +403,15 @@ namespace Ctp.Core
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.rtnDepthMarketDataHandler = (OnRtnDepthMarketDataHandler)global::System.Delegate.Combine((global::System.Delegate)this.rtnDepthMarketDataHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rtnDepthMarketDataHandler = (OnRtnDepthMarketDataHandler)Delegate.Combine(this.rtnDepthMarketDataHandler, value);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.rtnDepthMarketDataHandler = (OnRtnDepthMarketDataHandler)global::System.Delegate.Remove((global::System.Delegate)this.rtnDepthMarketDataHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rtnDepthMarketDataHandler = (OnRtnDepthMarketDataHandler)Delegate.Remove(this.rtnDepthMarketDataHandler, value);
+                GC.KeepAlive(this);
             }
         }
 
@@ -436,15 +436,15 @@ namespace Ctp.Core
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.rtnForQuoteRspHandler = (OnRtnForQuoteRspHandler)global::System.Delegate.Combine((global::System.Delegate)this.rtnForQuoteRspHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rtnForQuoteRspHandler = (OnRtnForQuoteRspHandler)Delegate.Combine(this.rtnForQuoteRspHandler, value);
+                GC.KeepAlive(this);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.rtnForQuoteRspHandler = (OnRtnForQuoteRspHandler)global::System.Delegate.Remove((global::System.Delegate)this.rtnForQuoteRspHandler, (global::System.Delegate)value);
-                global::System.GC.KeepAlive((object)this);
+                this.rtnForQuoteRspHandler = (OnRtnForQuoteRspHandler)Delegate.Remove(this.rtnForQuoteRspHandler, value);
+                GC.KeepAlive(this);
             }
         }
 

@@ -106,7 +106,7 @@ namespace Ctp.Core
 
         public delegate void UserLoginResponseEventHandler(UserLoginResponseData pRspUserLogin, ResponseInformation pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast);
 
-        public delegate void UserLogoutResponseEventHandler(UserLogoutResponseData pRspUserLogin, ResponseInformation pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast);
+        public delegate void UserLogoutResponseEventHandler(UserLogoutResponseData pUserLogout, ResponseInformation pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast);
 
         private OnFrontConnectedHandler frontConnectedHandler;
 
@@ -172,17 +172,13 @@ namespace Ctp.Core
             }
         }
 
-        /// <summary>
-        /// The parameter name value0 differs from the delegate's nReason, but the value passed is
-        /// the same.
-        /// </summary>
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_OnFrontDisconnected([global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value0)
+        protected void raise_OnFrontDisconnected([global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int nReason)
         {
             OnFrontDisconnectedHandler eventHandler = this.frontDisconnectedHandler;
             if (eventHandler != null)
             {
-                eventHandler(value0);
+                eventHandler(nReason);
             }
         }
 
@@ -206,12 +202,12 @@ namespace Ctp.Core
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_UserLoginResponse(UserLoginResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        protected void raise_UserLoginResponse(UserLoginResponseData pRspUserLogin, ResponseInformation pRspInfo, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
             UserLoginResponseEventHandler eventHandler = this.userLoginResponseHandler;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1, value2, value3);
+                eventHandler(pRspUserLogin, pRspInfo, nRequestID, bIsLast);
             }
         }
 
@@ -235,12 +231,12 @@ namespace Ctp.Core
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_UserLogoutResponse(UserLogoutResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        protected void raise_UserLogoutResponse(UserLogoutResponseData pUserLogout, ResponseInformation pRspInfo, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
             UserLogoutResponseEventHandler eventHandler = this.userLogoutResponseHandler;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1, value2, value3);
+                eventHandler(pUserLogout, pRspInfo, nRequestID, bIsLast);
             }
         }
 
@@ -264,12 +260,12 @@ namespace Ctp.Core
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_OnRspError(ResponseInformation value0, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value2)
+        protected void raise_OnRspError(ResponseInformation pRspInfo, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
             OnRspErrorEventHandler eventHandler = this.rspErrorHandler;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1, value2);
+                eventHandler(pRspInfo, nRequestID, bIsLast);
             }
         }
 
@@ -293,12 +289,12 @@ namespace Ctp.Core
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_OnRspSubMarketData(RspSubMarketResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        protected void raise_OnRspSubMarketData(RspSubMarketResponseData pSpecificInstrument, ResponseInformation pRspInfo, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
             OnRspSubMarketDataHandler eventHandler = this.rspSubMarketDataHandler;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1, value2, value3);
+                eventHandler(pSpecificInstrument, pRspInfo, nRequestID, bIsLast);
             }
         }
 
@@ -329,12 +325,12 @@ namespace Ctp.Core
         /// replies.
         /// </summary>
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_OnRspUnSubMarketData(RspSubMarketResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        protected void raise_OnRspUnSubMarketData(RspSubMarketResponseData pSpecificInstrument, ResponseInformation pRspInfo, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
             OnOnRspUnSubMarketDataHandler eventHandler = this.rspUnSubMarketDataHandler;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1, value2, value3);
+                eventHandler(pSpecificInstrument, pRspInfo, nRequestID, bIsLast);
             }
         }
 
@@ -358,12 +354,12 @@ namespace Ctp.Core
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_OnRspSubForQuoteRsp(RspSubMarketResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        protected void raise_OnRspSubForQuoteRsp(RspSubMarketResponseData pSpecificInstrument, ResponseInformation pRspInfo, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
             OnRspSubForQuoteRspHandler eventHandler = this.rspSubForQuoteRspHandler;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1, value2, value3);
+                eventHandler(pSpecificInstrument, pRspInfo, nRequestID, bIsLast);
             }
         }
 
@@ -387,12 +383,12 @@ namespace Ctp.Core
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_OnRspUnSubForQuoteRsp(RspSubMarketResponseData value0, ResponseInformation value1, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int value2, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool value3)
+        protected void raise_OnRspUnSubForQuoteRsp(RspSubMarketResponseData pSpecificInstrument, ResponseInformation pRspInfo, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.I4)] int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
             OnRspUnSubForQuoteRspHandler eventHandler = this.rspUnSubForQuoteRspHandler;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1, value2, value3);
+                eventHandler(pSpecificInstrument, pRspInfo, nRequestID, bIsLast);
             }
         }
 
@@ -420,12 +416,12 @@ namespace Ctp.Core
         /// RiseOnRtnDepthMarketData.
         /// </summary>
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_OnRtnDepthMarketData(RtnDepthMarketResponseData value0)
+        protected void raise_OnRtnDepthMarketData(RtnDepthMarketResponseData pDepthMarketData)
         {
             OnRtnDepthMarketDataHandler eventHandler = this.rtnDepthMarketDataHandler;
             if (eventHandler != null)
             {
-                eventHandler(value0);
+                eventHandler(pDepthMarketData);
             }
         }
 
@@ -449,12 +445,12 @@ namespace Ctp.Core
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_OnRtnForQuoteRsp(OnRtnForQuoteResponseData value0)
+        protected void raise_OnRtnForQuoteRsp(OnRtnForQuoteResponseData pForQuoteRsp)
         {
             OnRtnForQuoteRspHandler eventHandler = this.rtnForQuoteRspHandler;
             if (eventHandler != null)
             {
-                eventHandler(value0);
+                eventHandler(pForQuoteRsp);
             }
         }
 
@@ -619,23 +615,23 @@ namespace Ctp.Core
             // pRspUserLogin and pRspInfo are passed to FromNative as given. Any handling of null
             // pointers, which the native layer may send when there is no payload or error info,
             // depends on those converters.
-            UserLoginResponseData value = UserLoginResponseData.FromNative(pRspUserLogin);
-            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            UserLoginResponseData rspUserLogin = UserLoginResponseData.FromNative(pRspUserLogin);
+            ResponseInformation rspInfo = ResponseInformation.FromNative(pRspInfo);
             UserLoginResponseEventHandler eventHandler = this.userLoginResponseHandler;
             if (eventHandler != null)
             {
-                eventHandler(value, value2, nRequestID, bIsLast);
+                eventHandler(rspUserLogin, rspInfo, nRequestID, bIsLast);
             }
         }
 
         public void RiseOnRspUserLogout(CThostFtdcUserLogoutField* pUserLogout, CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
-            UserLogoutResponseData value = UserLogoutResponseData.FromNative(pUserLogout);
-            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            UserLogoutResponseData userLogout = UserLogoutResponseData.FromNative(pUserLogout);
+            ResponseInformation rspInfo = ResponseInformation.FromNative(pRspInfo);
             UserLogoutResponseEventHandler eventHandler = this.userLogoutResponseHandler;
             if (eventHandler != null)
             {
-                eventHandler(value, value2, nRequestID, bIsLast);
+                eventHandler(userLogout, rspInfo, nRequestID, bIsLast);
             }
         }
 
@@ -645,11 +641,11 @@ namespace Ctp.Core
         /// </summary>
         public void RiseOnRspError(CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
-            ResponseInformation value = ResponseInformation.FromNative(pRspInfo);
+            ResponseInformation rspInfo = ResponseInformation.FromNative(pRspInfo);
             OnRspErrorEventHandler eventHandler = this.rspErrorHandler;
             if (eventHandler != null)
             {
-                eventHandler(value, nRequestID, bIsLast);
+                eventHandler(rspInfo, nRequestID, bIsLast);
             }
         }
 
@@ -658,48 +654,48 @@ namespace Ctp.Core
             // Subscribe and unsubscribe acknowledgements for both market data and quote requests
             // share RspSubMarketResponseData, because each arrives as a specific-instrument
             // record.
-            RspSubMarketResponseData value = RspSubMarketResponseData.FromNative(pSpecificInstrument);
-            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            RspSubMarketResponseData specificInstrument = RspSubMarketResponseData.FromNative(pSpecificInstrument);
+            ResponseInformation rspInfo = ResponseInformation.FromNative(pRspInfo);
             OnRspSubMarketDataHandler eventHandler = this.rspSubMarketDataHandler;
             if (eventHandler != null)
             {
                 // bIsLast is passed through unchanged. A reply can span several callbacks with the
                 // same nRequestID, and only the final one has bIsLast set, so handlers that
                 // collect parts should wait for it.
-                eventHandler(value, value2, nRequestID, bIsLast);
+                eventHandler(specificInstrument, rspInfo, nRequestID, bIsLast);
             }
         }
 
         public void RiseOnRspUnSubMarketData(CThostFtdcSpecificInstrumentField* pSpecificInstrument, CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
-            RspSubMarketResponseData value = RspSubMarketResponseData.FromNative(pSpecificInstrument);
-            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            RspSubMarketResponseData specificInstrument = RspSubMarketResponseData.FromNative(pSpecificInstrument);
+            ResponseInformation rspInfo = ResponseInformation.FromNative(pRspInfo);
             OnOnRspUnSubMarketDataHandler eventHandler = this.rspUnSubMarketDataHandler;
             if (eventHandler != null)
             {
-                eventHandler(value, value2, nRequestID, bIsLast);
+                eventHandler(specificInstrument, rspInfo, nRequestID, bIsLast);
             }
         }
 
         public void RiseOnRspSubForQuoteRsp(CThostFtdcSpecificInstrumentField* pSpecificInstrument, CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
-            RspSubMarketResponseData value = RspSubMarketResponseData.FromNative(pSpecificInstrument);
-            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            RspSubMarketResponseData specificInstrument = RspSubMarketResponseData.FromNative(pSpecificInstrument);
+            ResponseInformation rspInfo = ResponseInformation.FromNative(pRspInfo);
             OnRspSubForQuoteRspHandler eventHandler = this.rspSubForQuoteRspHandler;
             if (eventHandler != null)
             {
-                eventHandler(value, value2, nRequestID, bIsLast);
+                eventHandler(specificInstrument, rspInfo, nRequestID, bIsLast);
             }
         }
 
         public void RiseOnRspUnSubForQuoteRsp(CThostFtdcSpecificInstrumentField* pSpecificInstrument, CThostFtdcRspInfoField* pRspInfo, int nRequestID, [global::System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)] bool bIsLast)
         {
-            RspSubMarketResponseData value = RspSubMarketResponseData.FromNative(pSpecificInstrument);
-            ResponseInformation value2 = ResponseInformation.FromNative(pRspInfo);
+            RspSubMarketResponseData specificInstrument = RspSubMarketResponseData.FromNative(pSpecificInstrument);
+            ResponseInformation rspInfo = ResponseInformation.FromNative(pRspInfo);
             OnRspUnSubForQuoteRspHandler eventHandler = this.rspUnSubForQuoteRspHandler;
             if (eventHandler != null)
             {
-                eventHandler(value, value2, nRequestID, bIsLast);
+                eventHandler(specificInstrument, rspInfo, nRequestID, bIsLast);
             }
         }
 
@@ -708,11 +704,11 @@ namespace Ctp.Core
             // Depth quotes are the highest-volume callback. Each one allocates a new managed
             // record before any subscriber check, so the cost applies even with no listener
             // attached.
-            RtnDepthMarketResponseData value = RtnDepthMarketResponseData.FromNative(pDepthMarketData);
+            RtnDepthMarketResponseData depthMarketData = RtnDepthMarketResponseData.FromNative(pDepthMarketData);
             OnRtnDepthMarketDataHandler eventHandler = this.rtnDepthMarketDataHandler;
             if (eventHandler != null)
             {
-                eventHandler(value);
+                eventHandler(depthMarketData);
             }
         }
 
@@ -723,11 +719,11 @@ namespace Ctp.Core
         /// </summary>
         public void RiseOnRtnForQuoteRsp(CThostFtdcForQuoteRspField* pForQuoteRsp)
         {
-            OnRtnForQuoteResponseData value = OnRtnForQuoteResponseData.FromNative(pForQuoteRsp);
+            OnRtnForQuoteResponseData forQuoteRsp = OnRtnForQuoteResponseData.FromNative(pForQuoteRsp);
             OnRtnForQuoteRspHandler eventHandler = this.rtnForQuoteRspHandler;
             if (eventHandler != null)
             {
-                eventHandler(value);
+                eventHandler(forQuoteRsp);
             }
         }
 
